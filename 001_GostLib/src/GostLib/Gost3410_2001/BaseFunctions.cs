@@ -1,0 +1,96 @@
+using System;
+using System.Security.Cryptography;
+using GostLib.Gost3411_94;
+
+
+namespace GostLib.Gost3410_2001
+{
+  public class BigIntEventArgs 
+    : EventArgs
+  {
+    public BigIntEventArgs(BigInteger i)
+    {
+      Value = i;
+    }
+    public BigInteger Value { get; private set; }
+  }
+
+  public class EllCurvePtEventArgs 
+    : EventArgs
+  {
+    public EllCurvePtEventArgs(EllipticCurvePoint i)
+    {
+      Value = i;
+    }
+    public EllipticCurvePoint Value { get; private set; }
+  }
+
+  static class BaseFunctions
+  {
+    /// <summary>
+    /// Two 32-byte halves, 32 + 32 = 64.
+    /// </summary>
+    public const int SignatureLengthInBytes = 64;
+    const int KeyLengthInBytes = 32,
+      HashLengthInBytes = 32;
+
+
+    public static BigInteger Hash(byte[] data)
+    {
+      return new BigInteger(Client.Hash(data));
+    }
+
+
+    public static BigInteger GenerateK(BigInteger q)
+    {
+      BigInteger k;
+      using (var rnd = new RNGCryptoServiceProvider())
+      {
+        var keyData = new byte[KeyLengthInBytes];
+        do
+        {
+          rnd.GetBytes(keyData);
+          // Reducing modulo q maps 32 random bytes into the range below q; zero is rejected by the
+          // loop, so k always lies in 1..q-1.
+          k = new BigInteger(keyData) % q;
+        }
+        while (k == 0);
+      }
+      return k;
+    }
+
+
+    public static void GenerateKeys
+      (
+      CommonParameters commonParameters,
+      out BigInteger privateKey,
+      out EllipticCurvePoint publicKey
+      )
+    {
+      using (var rnd = new RNGCryptoServiceProvider())
+      {
+        var keyData = new byte[KeyLengthInBytes];
+
+        do
+        {
+          rnd.GetBytes(keyData);
+          // The loop retries on zero, so the private key always lies in 1..q-1, a valid nonzero
+          // scalar for the base point P.
+          privateKey = new BigInteger(keyData) % commonParameters.q;
+        }
+        while (privateKey == 0);
+      }
+      publicKey = privateKey * commonParameters.P;
+    }
+
+    public static void RaiseEvent<T>(EventHandler<T> ev, object sender, T args)
+      where T : EventArgs
+    {
+      // Copying the delegate to a local keeps a handler removed on another thread after the null
+      // check from turning the call into a null invocation.
+      var evCopy = ev;
+      if (evCopy != null)
+        evCopy(sender, args);
+    }
+  }
+}
