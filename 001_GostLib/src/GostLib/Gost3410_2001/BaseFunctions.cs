@@ -37,7 +37,7 @@ namespace GostLib.Gost3410_2001
 
     public static BigInteger Hash(byte[] data)
     {
-      return new BigInteger(Client.Hash(data));
+      return new BigInteger(Gost3411_94.Client.Hash(data));
     }
 
 

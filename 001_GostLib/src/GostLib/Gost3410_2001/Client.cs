@@ -5,7 +5,7 @@ namespace GostLib.Gost3410_2001
 {
     public class Client
     {
-        public enum AutoKeys { Sample, Random }
+        public enum AutoKeys { Sample, Random, None }
 
         public Client(AutoKeys keys, CommonParameters commonParams)
         {
@@ -17,6 +17,8 @@ namespace GostLib.Gost3410_2001
                     break;
                 case AutoKeys.Random:
                     BaseFunctions.GenerateKeys(SignatureParams, out PrivateKey, out PublicKey);
+                    break;
+                case AutoKeys.None:
                     break;
                 default:
                     throw new ArgumentException();
@@ -33,7 +35,7 @@ namespace GostLib.Gost3410_2001
         private void SampleParams()
         {
             SignatureParams = CommonParameters.Sample;
-            PrivateKey = new BigInteger("12292D37F74F0F4732B797DEC7C9669C5CF32791C4E05DB11301D719C60BF403", 16);
+            PrivateKey = new BigInteger("7A929ADE789BB9BE10ED359DD39A72C11B60961F49397EEE1D19CE9891EC3B28", 16);
             PublicKey = new EllipticCurvePoint(
                 new BigInteger("7F2B49E270DB6D90D8595BEC458B50C58585BA1D4E9B788F6689DBD8E56FD80B", 16),
                 new BigInteger("26F1B489D6701DD185C8413A977B3CBBAF64D1C593D26627DFFB101A87FF77DA", 16),
@@ -59,6 +61,7 @@ namespace GostLib.Gost3410_2001
             }
             var alpha = hash % q;
             if (alpha == 0) alpha = 1;
+            BaseFunctions.RaiseEvent(EDone, this, new BigIntEventArgs(alpha));
             BigInteger r, s, k;
             EllipticCurvePoint C;
             BigInteger x;
@@ -74,10 +77,13 @@ namespace GostLib.Gost3410_2001
                     else
                         k = new BigInteger(random);
                     C = k * P;
+                    BaseFunctions.RaiseEvent(CDone, this, new EllCurvePtEventArgs(C));
                     x = C.X;
                     r = x % q;
+                    BaseFunctions.RaiseEvent(RDone, this, new BigIntEventArgs(r));
                 } while (r == 0);
                 s = (r * privateKey + k * alpha) % q;
+                BaseFunctions.RaiseEvent(SDone, this, new BigIntEventArgs(s));
             } while (s == 0);
 
             var signature = new byte[64];
