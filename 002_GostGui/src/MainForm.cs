@@ -189,6 +189,8 @@ namespace GostGui
         {
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(culture);
             ApplyLanguageToControl(this);
+            // The resources hide the verify panel again, so the current mode's panel is restored.
+            Lnk3410LinkClicked(_gost3410SignMode ? lnkSign3410 : lnkVerify3410, null);
         }
 
         private void ApplyLanguageToControl(Control control)
