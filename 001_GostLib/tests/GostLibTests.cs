@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using GostLib.Gost3410_2001;
 using Utility;
 using Xunit;
@@ -25,6 +26,16 @@ namespace GostLib.Tests
         public void Gost3411HashMatchesStandard(string message, string digest)
         {
             Assert.Equal(digest, HexEncoding.ToString(Gost3411_94.Client.Hash(Encoding.ASCII.GetBytes(message))));
+        }
+
+        [Fact]
+        public void Gost3411HashesOnSeveralThreadsAtOnce()
+        {
+            byte[][] messages = Enumerable.Range(0, 10000).Select(i => Encoding.ASCII.GetBytes("message " + i)).ToArray();
+            string[] expected = messages.Select(m => HexEncoding.ToString(Gost3411_94.Client.Hash(m))).ToArray();
+            string[] actual = new string[messages.Length];
+            Parallel.For(0, messages.Length, i => actual[i] = HexEncoding.ToString(Gost3411_94.Client.Hash(messages[i])));
+            Assert.Equal(expected, actual);
         }
 
         [Fact]

@@ -5,8 +5,6 @@ namespace GostLib.Gost3411_94
 {
     internal static class BaseFunctions
     {
-        static Gost28147_89.Client gost28147Client = new Gost28147_89.Client(null, SBlocks.Hash);
-
         static void A(uint[] Y, uint[] R)
         {
             for (int ii = 0; ii < 24; ii++) R[ii] = Y[ii + 8];
@@ -122,6 +120,8 @@ namespace GostLib.Gost3411_94
                 P(W, K[i]);
             }
             // Encryption
+            // Each call keys its own cipher, so hashes on several threads do not overwrite each other's keys.
+            Gost28147_89.Client gost28147Client = new Gost28147_89.Client(null, SBlocks.Hash);
             uint[] S = new uint[32];
             for (int i = 0; i < 32; i += 8)
             {
