@@ -8,9 +8,9 @@ namespace GostLib.Gost3410_2001
   public class BigIntEventArgs 
     : EventArgs
   {
-    public BigIntEventArgs(BigInteger i)
+    public BigIntEventArgs(BigInteger value)
     {
-      Value = i;
+      Value = value;
     }
     public BigInteger Value { get; private set; }
   }
@@ -18,9 +18,9 @@ namespace GostLib.Gost3410_2001
   public class EllCurvePtEventArgs 
     : EventArgs
   {
-    public EllCurvePtEventArgs(EllipticCurvePoint i)
+    public EllCurvePtEventArgs(EllipticCurvePoint point)
     {
-      Value = i;
+      Value = point;
     }
     public EllipticCurvePoint Value { get; private set; }
   }
@@ -28,7 +28,7 @@ namespace GostLib.Gost3410_2001
   static class BaseFunctions
   {
     /// <summary>
-    /// Two 32-byte halves, 32 + 32 = 64.
+    /// r and s, 32 bytes each.
     /// </summary>
     public const int SignatureLengthInBytes = 64;
     const int KeyLengthInBytes = 32,
@@ -86,11 +86,8 @@ namespace GostLib.Gost3410_2001
     public static void RaiseEvent<T>(EventHandler<T> ev, object sender, T args)
       where T : EventArgs
     {
-      // Copying the delegate to a local keeps a handler removed on another thread after the null
-      // check from turning the call into a null invocation.
-      var evCopy = ev;
-      if (evCopy != null)
-        evCopy(sender, args);
+      if (ev != null)
+        ev(sender, args);
     }
   }
 }
