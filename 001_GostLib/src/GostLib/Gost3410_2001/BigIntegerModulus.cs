@@ -10,8 +10,6 @@ namespace GostLib.Gost3410_2001
 
         public BigIntegerModulus(BigInteger bi) : this(bi, DefaultMod)
         {
-            Value = bi;
-            mod = DefaultMod;
         }
 
         public BigIntegerModulus(BigInteger bi, BigInteger mod)

@@ -36,7 +36,7 @@ namespace GostLib.Gost3410_2001
 
         public static EllipticCurvePoint operator +(EllipticCurvePoint q1, EllipticCurvePoint q2)
         {
-            if (!(q1.CurveParams.Equals(q2.CurveParams))) throw new ArgumentException("Точки принадлежат разным кривым.");
+            if (!q1.CurveParams.Equals(q2.CurveParams)) throw new ArgumentException("Точки принадлежат разным кривым.");
             // y^2 = x^3 + ax + b
             BigIntegerModulus.DefaultMod = q1.CurveParams.p;
             BigIntegerModulus x1 = q1.X;
@@ -77,7 +77,6 @@ namespace GostLib.Gost3410_2001
             BitArray coeffBitArray = new BitArray(coeffBytes);
             var temp = new EllipticCurvePoint(ecPoint);
             var result = EllipticCurvePoint.Zero(ecPoint.CurveParams);
-            var pow2 = new EllipticCurvePoint(ecPoint);
             for (int i = 0; i < coeffBitArray.Length; i++)
             {
                 if (coeffBitArray[i])
