@@ -86,11 +86,11 @@ namespace GostLib.Gost3410_2001
                 BaseFunctions.RaiseEvent(SDone, this, new BigIntEventArgs(s));
             } while (s == 0);
 
-            var signature = new byte[64];
-            var r2 = r.getBytes();
-            var s2 = s.getBytes();
-            Array.Copy(r2, 0, signature, 32 - r2.Length, r2.Length);
-            Array.Copy(s2, 0, signature, 64 - s2.Length, s2.Length);
+            var signature = new byte[BaseFunctions.SignatureLengthInBytes];
+            var rBytes = r.getBytes();
+            var sBytes = s.getBytes();
+            Array.Copy(rBytes, 0, signature, 32 - rBytes.Length, rBytes.Length);
+            Array.Copy(sBytes, 0, signature, BaseFunctions.SignatureLengthInBytes - sBytes.Length, sBytes.Length);
             return signature;
         }
 
