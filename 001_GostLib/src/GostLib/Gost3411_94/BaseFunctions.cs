@@ -19,8 +19,7 @@ namespace GostLib.Gost3411_94
         {
             int q = arg & 3;
             int w = arg >> 2;
-            w++;
-            return (q << 3) + w - 1;
+            return (q << 3) + w;
         }
 
         // P-ф-ция - просто перестановка.
@@ -126,10 +125,10 @@ namespace GostLib.Gost3411_94
             for (int i = 0; i < 32; i += 8)
             {
                 gost28147Client.Key = System.Array.ConvertAll(K[i >> 3], System.Convert.ToByte);
-                var q = gost28147Client.CryptECB(Numeric.BytesToUInts(
+                var encrypted = gost28147Client.CryptECB(Numeric.BytesToUInts(
                     System.Array.ConvertAll(H.SubArray(i, 8), System.Convert.ToByte),
                     0, 8), Gost28147_89.Client.CryptDirection.Encrypt);
-                Numeric.IntsToBytes(q, 0, 2).CopyTo(S, i);
+                Numeric.IntsToBytes(encrypted, 0, 2).CopyTo(S, i);
             }
 
             psi(S, 12);
@@ -144,8 +143,7 @@ namespace GostLib.Gost3411_94
         {
             uint[] H = new uint[32], Sum = new uint[32];
             uint[] L = new uint[32], M = new uint[32], newH = new uint[32];
-            int j = 0, i = 0; uint accu, n = ((uint)buf.Length);
-            uint[] M_local = new uint[32];
+            int j = 0, i = 0; uint accu, n = (uint)buf.Length;
             while ((i < n) || (j != 0))
             {
                 if (i < n) M[j++] = buf[i++]; else M[j++] = 0;
@@ -163,14 +161,14 @@ namespace GostLib.Gost3411_94
                     newH.CopyTo(H, 0);
                 }
             }
-            accu = ((uint)n) << 3;
+            accu = n << 3;
             for (int k = 0; k < 32; k++)
             {
                 L[k] = accu & 0xFF; accu >>= 8;
             }
             f(H, L, ref newH); newH.CopyTo(H, 0);
-            f(H, Sum, ref newH); newH.CopyTo(M_local, 0);
-            return M_local;
+            f(H, Sum, ref newH);
+            return newH;
         }
     }
 }
